@@ -1,0 +1,45 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace PDFXEdit
+{
+    /// <summary>
+    /// TypeLibType 0x10C0 and no InterfaceType attribute mean this interface uses the default dual
+    /// binding, so the DispIds matter for late-bound calls.
+    /// </summary>
+    [ComImport]
+    [Guid("6A7F1FD3-FC4C-40C1-AF2C-D25CBB527C8E")]
+    [TypeLibType((short)0x10C0)]
+    public interface IPXV_3D
+    {
+        /// <summary>
+        /// Every member here takes the document and the annotation together, so each call names its
+        /// annotation within one document.
+        /// </summary>
+        [DispId(0x60020000)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        bool IsActiveAnnot3D([In] [MarshalAs(UnmanagedType.Interface)] IPXV_Document pDoc, [In] [MarshalAs(UnmanagedType.Interface)] IPXC_Annotation pAnnot);
+        [DispId(0x60020001)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void ActivateAnnot3D([In] [MarshalAs(UnmanagedType.Interface)] IPXV_Document pDoc, [In] [MarshalAs(UnmanagedType.Interface)] IPXC_Annotation pAnnot);
+        [DispId(0x60020002)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void DeactivateAnnot3D([In] [MarshalAs(UnmanagedType.Interface)] IPXV_Document pDoc, [In] [MarshalAs(UnmanagedType.Interface)] IPXC_Annotation pAnnot);
+        /// <summary>
+        /// The context is returned as a COM interface reference and belongs to the annotation in
+        /// the document passed in.
+        /// </summary>
+        [DispId(0x60020003)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IPXV_Annot3DContext GetAnnot3DContext([In] [MarshalAs(UnmanagedType.Interface)] IPXV_Document pDoc, [In] [MarshalAs(UnmanagedType.Interface)] IPXC_Annotation pAnnot);
+        /// <summary>
+        /// nFlags defaults to 0, so callers that omit it render with no flags set; output goes to
+        /// the page image passed in.
+        /// </summary>
+        [DispId(0x60020004)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void RenderAnnotTo([In] [MarshalAs(UnmanagedType.Interface)] IPXV_Document pDoc, [In] [MarshalAs(UnmanagedType.Interface)] IPXC_Annotation pAnnot, [In] [MarshalAs(UnmanagedType.Interface)] IIXC_Page pDestImg, [In] [ComAliasName("PDFXEdit.ULONG_T")] uint nFlags = 0u);
+    }
+}
