@@ -2,6 +2,28 @@ using System;
 using System.Runtime.InteropServices;
 
 namespace PDFXEdit {
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("6B3D0F82-A519-4C7E-8D26-F4E07B9C1A53"), TypeLibType(TypeLibTypeFlags.FNonExtensible)]
+    public interface IPXV_3DObj {
+        [DispId(1610678272)]
+        [ComAliasName("PDFXEdit.ULONG_PTR")]
+        uint ExtData  { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: ComAliasName("PDFXEdit.ULONG_PTR")] [TypeLibFunc((short)64)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [TypeLibFunc((short)64)] [param: In, ComAliasName("PDFXEdit.ULONG_PTR")] set; }
+        [DispId(1610678274)]
+        bool IsValid  { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [DispId(1610678275)]
+        PDFXEdit.PXV_3DObjType Type  { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [DispId(1610678276)]
+        int ObjID  { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In] set; }
+        [DispId(1610678278)]
+        string Name  { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+    }
+
+    public enum PXV_3DObjType {
+        PXV_3DObjType_Camera,
+        PXV_3DObjType_Light,
+        PXV_3DObjType_Material,
+        PXV_3DObjType_Animation
+    }
+
     /// <summary>
     /// Members are redeclared here in the base interface's order because a COM interface's vtable
     /// follows declaration order; reordering or dropping a member shifts every later slot and calls

@@ -25,6 +25,13 @@ namespace PDFXEdit
 		IAFS_Name StringToName([In][MarshalAs(UnmanagedType.LPWStr)] string sString, [In] int nFlags = 0, [In][MarshalAs(UnmanagedType.Interface)] IAFS_Name pParent = null);
 	}
 	[ComVisible(false)]
+	[Guid("2E7C94B1-6A05-4D3F-B8C2-71F0A9D34E6B")]
+	[ComImport]
+	[TypeIdentifier]
+	public interface IAFS_Name
+	{
+	}
+	[ComVisible(false)]
 	[Guid("F4C199F2-0F2A-4E4A-80C9-F5B36D96F527")]
 	[ComImport]
 	[TypeIdentifier]
@@ -41,6 +48,24 @@ namespace PDFXEdit
 			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 			[return: MarshalAs(UnmanagedType.Interface)]
 			get;
+		}
+	}
+	[ComVisible(false)]
+	[Guid("C31F5A08-94D2-4B7E-A6E3-0D8B27F51C94")]
+	[ComImport]
+	[TypeIdentifier]
+	public interface CoAUX_Cab
+	{
+		[DispId(0)]
+		object this[[In][MarshalAs(UnmanagedType.BStr)] string sName]
+		{
+			[DispId(0)]
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+			get;
+			[DispId(0)]
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+			[param: In]
+			set;
 		}
 	}
 	[ComVisible(false)]
@@ -219,6 +244,13 @@ namespace PDFXEdit
 
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		void Navigate([In] PXV_PagesLayoutNavigateMode nMode, [In] uint nFlags = 0u);
+	}
+	[ComVisible(false)]
+	[Guid("9D46E2C7-3B81-4F05-92AE-E5C07B1D8A36")]
+	[ComImport]
+	[TypeIdentifier]
+	public interface IUIX_ObjImpl
+	{
 	}
 	[ComVisible(false)]
 	[Guid("7A9134A9-20F7-4D8D-806D-8DEFDF70029F")]
