@@ -11,7 +11,7 @@ namespace PDFXEdit
 {
 	public class PXV_Inst : IPXV_Inst
 	{
-		readonly List<string> names = new List<string> { "OpenDocument" };
+		readonly List<string> names = new List<string> { "OpenDocument", "FlateDecode" };
 		readonly AFS_Inst afs = new AFS_Inst();
 		readonly UIX_Inst uix = new UIX_Inst();
 		bool running;
@@ -41,6 +41,7 @@ namespace PDFXEdit
 			{
 				case "AFS": return afs;
 				case "UIX": return uix;
+				case "PXS": return new PXS_StreamFiltersFactory(this);
 				default: return null;
 			}
 		}
