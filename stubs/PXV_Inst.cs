@@ -14,6 +14,7 @@ namespace PDFXEdit
 		readonly List<string> names = new List<string> { "OpenDocument", "FlateDecode" };
 		readonly AFS_Inst afs = new AFS_Inst();
 		readonly UIX_Inst uix = new UIX_Inst();
+		readonly PXV_3D threeD = new PXV_3D();
 		bool running;
 
 		void CheckRunning()
@@ -42,6 +43,7 @@ namespace PDFXEdit
 				case "AFS": return afs;
 				case "UIX": return uix;
 				case "PXS": return new PXS_StreamFiltersFactory(this);
+				case "PXV_3D": return threeD;
 				default: return null;
 			}
 		}
