@@ -29,7 +29,7 @@ public class FilterTests
         coder.Initialize();
         coder.Proceed();
         Assert.Equal(0u, coder.AvailIn);
-        for (rounds = 1; ; rounds++)
+        for (rounds = 1; rounds <= 100; rounds++)
         {
             coder.Finalize();
             result.AddRange(outBuf.Take(outSize - (int)coder.AvailOut));
@@ -37,6 +37,7 @@ public class FilterTests
                 return result.ToArray();
             coder.SetOutBuffer(ref outBuf[0], (uint)outSize);
         }
+        throw new InvalidOperationException("The coder filled every out buffer.");
     }
 
     [Fact]
