@@ -4,12 +4,8 @@ using System.Runtime.InteropServices;
 
 namespace PDFXEdit
 {
-	/// <summary>
-	/// TypeLibType 0x80 marks the interface as non-extensible, matching the FNonExtensible flag
-	/// used elsewhere.
-	/// </summary>
 	[ComImport]
-	[TypeLibType((short)0x80)]
+	[TypeLibType(TypeLibTypeFlags.FNonExtensible)]
 	[Guid("38F80738-DA2B-4251-896E-1BD9D44B2FC9")]
 	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 	public interface IPXS_StreamFiltersFactory

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 namespace PDFXEdit
 {
 	[ComImport]
-	[TypeLibType((short)0x80)]
+	[TypeLibType(TypeLibTypeFlags.FNonExtensible)]
 	[Guid("F6E7F833-9638-4892-893A-D4AB9C561425")]
 	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 	public interface IPXS_pdfStreamCoder

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 namespace PDFXEdit
 {
 	[ComImport]
-	[TypeLibType((short)0x80)]
+	[TypeLibType(TypeLibTypeFlags.FNonExtensible)]
 	[Guid("007127FA-5143-431E-88AA-D13C893F2D32")]
 	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 	public interface IPXS_pdfStringCoder

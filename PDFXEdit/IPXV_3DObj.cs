@@ -6,7 +6,7 @@ namespace PDFXEdit {
     public interface IPXV_3DObj {
         [DispId(1610678272)]
         [ComAliasName("PDFXEdit.ULONG_PTR")]
-        uint ExtData  { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: ComAliasName("PDFXEdit.ULONG_PTR")] [TypeLibFunc((short)64)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [TypeLibFunc((short)64)] [param: In, ComAliasName("PDFXEdit.ULONG_PTR")] set; }
+        uint ExtData  { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: ComAliasName("PDFXEdit.ULONG_PTR")] [TypeLibFunc(TypeLibFuncFlags.FHidden)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [TypeLibFunc(TypeLibFuncFlags.FHidden)] [param: In, ComAliasName("PDFXEdit.ULONG_PTR")] set; }
         [DispId(1610678274)]
         bool IsValid  { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
         [DispId(1610678275)]
@@ -33,11 +33,11 @@ namespace PDFXEdit {
     public interface IPXV_3DCamera : PDFXEdit.IPXV_3DObj {
         /// <summary>
         /// Declared as uint although aliased to ULONG_PTR, so it holds only 32 bits; the
-        /// TypeLibFunc flag 64 marks it hidden in the type library.
+        /// FHidden flag hides it in the type library.
         /// </summary>
         [DispId(1610678272)]
         [ComAliasName("PDFXEdit.ULONG_PTR")]
-        uint ExtData  { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: ComAliasName("PDFXEdit.ULONG_PTR")] [TypeLibFunc((short)64)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [TypeLibFunc((short)64)] [param: In, ComAliasName("PDFXEdit.ULONG_PTR")] set; }
+        uint ExtData  { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: ComAliasName("PDFXEdit.ULONG_PTR")] [TypeLibFunc(TypeLibFuncFlags.FHidden)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [TypeLibFunc(TypeLibFuncFlags.FHidden)] [param: In, ComAliasName("PDFXEdit.ULONG_PTR")] set; }
         /// <summary>
         /// The inherited members repeat their base DispIds so this derived declaration lines up
         /// with IPXV_3DObj slot for slot.
@@ -78,7 +78,7 @@ namespace PDFXEdit {
     public interface IPXV_3DLight : PDFXEdit.IPXV_3DObj {
         [DispId(1610678272)]
         [ComAliasName("PDFXEdit.ULONG_PTR")]
-        uint ExtData  { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: ComAliasName("PDFXEdit.ULONG_PTR")] [TypeLibFunc((short)64)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [TypeLibFunc((short)64)] [param: In, ComAliasName("PDFXEdit.ULONG_PTR")] set; }
+        uint ExtData  { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: ComAliasName("PDFXEdit.ULONG_PTR")] [TypeLibFunc(TypeLibFuncFlags.FHidden)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [TypeLibFunc(TypeLibFuncFlags.FHidden)] [param: In, ComAliasName("PDFXEdit.ULONG_PTR")] set; }
         [DispId(1610678274)]
         bool IsValid  { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
         [DispId(1610678275)]
@@ -124,7 +124,7 @@ namespace PDFXEdit {
     public interface IPXV_3DMaterial : PDFXEdit.IPXV_3DObj {
         [DispId(1610678272)]
         [ComAliasName("PDFXEdit.ULONG_PTR")]
-        uint ExtData  { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: ComAliasName("PDFXEdit.ULONG_PTR")] [TypeLibFunc((short)64)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [TypeLibFunc((short)64)] [param: In, ComAliasName("PDFXEdit.ULONG_PTR")] set; }
+        uint ExtData  { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: ComAliasName("PDFXEdit.ULONG_PTR")] [TypeLibFunc(TypeLibFuncFlags.FHidden)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [TypeLibFunc(TypeLibFuncFlags.FHidden)] [param: In, ComAliasName("PDFXEdit.ULONG_PTR")] set; }
         [DispId(1610678274)]
         bool IsValid  { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
         [DispId(1610678275)]
@@ -167,7 +167,7 @@ namespace PDFXEdit {
     public interface IPXV_3DAnimation : PDFXEdit.IPXV_3DObj {
         [DispId(1610678272)]
         [ComAliasName("PDFXEdit.ULONG_PTR")]
-        uint ExtData  { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: ComAliasName("PDFXEdit.ULONG_PTR")] [TypeLibFunc((short)64)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [TypeLibFunc((short)64)] [param: In, ComAliasName("PDFXEdit.ULONG_PTR")] set; }
+        uint ExtData  { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: ComAliasName("PDFXEdit.ULONG_PTR")] [TypeLibFunc(TypeLibFuncFlags.FHidden)] get; [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [TypeLibFunc(TypeLibFuncFlags.FHidden)] [param: In, ComAliasName("PDFXEdit.ULONG_PTR")] set; }
         [DispId(1610678274)]
         bool IsValid  { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
         [DispId(1610678275)]
